@@ -20,6 +20,7 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_WillMoveEventHandler(object sender, DAdodcEvents_WillMoveEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_MoveCompleteEvent"]/*' />
     public class DAdodcEvents_MoveCompleteEvent {
         /// <summary>
@@ -40,6 +41,7 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_MoveCompleteEventHandler(object sender, DAdodcEvents_MoveCompleteEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_WillChangeFieldEvent"]/*' />
     public class DAdodcEvents_WillChangeFieldEvent {
         /// <summary>
@@ -64,6 +66,7 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_WillChangeFieldEventHandler(object sender, DAdodcEvents_WillChangeFieldEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_FieldChangeCompleteEvent"]/*' />
     public class DAdodcEvents_FieldChangeCompleteEvent {
         public int                            cFields;
@@ -83,6 +86,7 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_FieldChangeCompleteEventHandler(object sender, DAdodcEvents_FieldChangeCompleteEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_WillChangeRecordEvent"]/*' />
     public class DAdodcEvents_WillChangeRecordEvent {
         /// <summary>
@@ -102,6 +106,7 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_WillChangeRecordEventHandler(object sender, DAdodcEvents_WillChangeRecordEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_RecordChangeCompleteEvent"]/*' />
     public class DAdodcEvents_RecordChangeCompleteEvent {
         public ADODB.EventReasonEnum          adReason;
@@ -121,6 +126,38 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_RecordChangeCompleteEventHandler(object sender, DAdodcEvents_RecordChangeCompleteEvent e);
+    /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_WillChangeRecordsetEvent"]/*' />
+    public class DAdodcEvents_WillChangeRecordsetEvent {
+        public ADODB.EventReasonEnum          adReason;
+        public ADODB.EventStatusEnum          adStatus;
+        public ADODB.Recordset                pRecordset;
+        public DAdodcEvents_WillChangeRecordsetEvent (
+            ADODB.EventReasonEnum          adReason,
+            ADODB.Recordset                pRecordset
+        ) {
+            this.adReason = adReason;
+            this.pRecordset = pRecordset;
+        }
+    }
+    public delegate void DAdodcEvents_WillChangeRecordsetEventHandler(object sender, DAdodcEvents_WillChangeRecordsetEvent e);
+    /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_RecordsetChangeCompleteEvent"]/*' />
+    public class DAdodcEvents_RecordsetChangeCompleteEvent {
+        public ADODB.EventReasonEnum          adReason;
+        public ADODB.Error                    pError;
+        public ADODB.EventStatusEnum          adStatus;
+        public ADODB.Recordset                pRecordset;
+        public DAdodcEvents_RecordsetChangeCompleteEvent (
+            ADODB.EventReasonEnum          adReason,
+            ADODB.Error                    pError    ,
+            ADODB.Recordset                pRecordset
+        ) {
+            this.adReason = adReason;
+            this.pError = pError;
+            this.pRecordset = pRecordset;
+        }
+    }
+    public delegate void DAdodcEvents_RecordsetChangeCompleteEventHandler(object sender, DAdodcEvents_RecordsetChangeCompleteEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_EndOfRecordsetEvent"]/*' />
     public class DAdodcEvents_EndOfRecordsetEvent {
         /// <summary>
@@ -138,6 +175,7 @@ namespace AxMSAdodcLib {
             this.pRecordset = pRecordset;
         }
     }
+    public delegate void DAdodcEvents_EndOfRecordsetEventHandler(object sender, DAdodcEvents_EndOfRecordsetEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_ErrorEvent"]/*' />
     public class DAdodcEvents_ErrorEvent {
         /// <summary>
@@ -173,6 +211,64 @@ namespace AxMSAdodcLib {
             this.fCancelDisplay = fCancelDisplay;
         }
     }
+    public delegate void DAdodcEvents_ErrorEventHandler(object sender, DAdodcEvents_ErrorEvent e);
+    /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_MouseDownEvent"]/*' />
+    public class DAdodcEvents_MouseDownEvent {
+        public short             button;
+        public short             shift;
+        public int               x;
+        public int               y;
+        public DAdodcEvents_MouseDownEvent (
+            short             button,
+            short             shift,
+            int               x,
+            int               y
+        ) {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    public delegate void DAdodcEvents_MouseDownEventHandler(object sender, DAdodcEvents_MouseDownEvent e);
+    /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_MouseMoveEvent"]/*' />
+    public class DAdodcEvents_MouseMoveEvent {
+        public short             button;
+        public short             shift;
+        public int               x;
+        public int               y;
+        public DAdodcEvents_MouseMoveEvent (
+            short             button,
+            short             shift,
+            int               x,
+            int               y
+        ) {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    public delegate void DAdodcEvents_MouseMoveEventHandler(object sender, DAdodcEvents_MouseMoveEvent e);
+    /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="DAdodcEvents_MouseUpEvent"]/*' />
+    public class DAdodcEvents_MouseUpEvent {
+        public short             button;
+        public short             shift;
+        public int               x;
+        public int               y;
+        public DAdodcEvents_MouseUpEvent (
+            short             button,
+            short             shift,
+            int               x,
+            int               y
+        ) {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+    public delegate void DAdodcEvents_MouseUpEventHandler(object sender, DAdodcEvents_MouseUpEvent e);
     /// <include file='doc\AxAdodc.uex' path='docs/doc[@for="AxAdodcEventMulticaster"]/*' />
     [ClassInterface(ClassInterfaceType.None)]
     public class AxAdodcEventMulticaster : MSAdodcLib.DAdodcEvents {
