@@ -1,18 +1,19 @@
 // Stand-in for the ADODB interop assembly, which can't be had here: only the types and enum
-// members that the library, the example and the tests use. The numbers are ADO's own.
+// members that the library, the example and the tests use. Members start at 1, so that none is the
+// value of a field that nobody set.
 namespace ADODB {
     public enum EventReasonEnum {
-        adRsnRequery                   = 7,
-        adRsnMove                      = 10,
+        adRsnRequery                   = 1,
+        adRsnMove,
     }
 
     public enum EventStatusEnum {
         adStatusOK                     = 1,
-        adStatusCancel                 = 4,
+        adStatusCancel,
     }
 
     public enum ConnectModeEnum {
-        adModeReadWrite                = 3,
+        adModeReadWrite                = 1,
     }
 
     public enum IsolationLevelEnum {
@@ -20,13 +21,13 @@ namespace ADODB {
 
     public enum LockTypeEnum {
         adLockReadOnly                 = 1,
-        adLockOptimistic               = 3,
+        adLockOptimistic,
     }
 
     [System.Flags]
     public enum CursorOptionEnum {
-        adMovePrevious                 = 0x200,
-        adUpdate                       = 0x1008000,
+        adMovePrevious                 = 1,
+        adUpdate                       = 2,
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
-// Stand-in for the ADO data control itself, which AxHost can't create here (no COM under Mono). It
-// keeps each property as set; Refresh, FireErrorInfo and AboutBox work in plain code, and its
-// events go to the sink handed to Advise, as the control's connection point would send them.
+// Stand-in for the ActiveX control that AxAdodc wraps, which AxHost can't create here (no COM
+// under Mono). It keeps each property as set; Refresh, FireErrorInfo and AboutBox work in plain
+// code, and its events go to the sink handed to Advise, as the control's connection point would.
 using System;
 
 namespace MSAdodcLib {

@@ -9,8 +9,8 @@ namespace MSAdodcLib {
     }
 
     public enum CursorTypeEnum {
-        adOpenForwardOnly              = 0,
-        adOpenStatic                   = 3,
+        adOpenForwardOnly,
+        adOpenStatic,
     }
 
     public enum CommandTypeEnum {
