@@ -8,7 +8,7 @@ namespace MSAdodcLib {
     public static class AxHostSite {
         /// <summary>
         /// Creates an Adodc, hands it to host as GetOcx() hands it to AttachInterfaces (GetOcx() is
-        /// not virtual and throws under Mono, so host's private ocx field is set), advises sink to
+        /// not virtual and returns null under Mono, so host's private ocx field is set), advises sink to
         /// it, and returns it. Stubs can't reference the library, so the caller passes
         /// new AxAdodcEventMulticaster(host) as sink.
         /// </summary>
