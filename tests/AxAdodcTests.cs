@@ -207,42 +207,43 @@ namespace Tests
 			adodc.WillChangeField += (sender, e) => e.adStatus = cancel;
 			adodc.FieldChangeComplete += (sender, e) => e.adStatus = cancel;
 			adodc.EndOfRecordset += (sender, e) => e.adStatus = cancel;
-			EventStatusEnum a, b, c, d, e1, f, g, h, i;
 			object fields = null;
 			bool moreData = false;
 
-			sink.WillMove(EventReasonEnum.adRsnMove, out a, null);
-			sink.MoveComplete(EventReasonEnum.adRsnMove, null, out b, null);
-			sink.WillChangeRecord(EventReasonEnum.adRsnMove, 1, out c, null);
-			sink.RecordChangeComplete(EventReasonEnum.adRsnMove, 1, null, out d, null);
-			sink.WillChangeRecordset(EventReasonEnum.adRsnRequery, out e1, null);
-			sink.RecordsetChangeComplete(EventReasonEnum.adRsnRequery, null, out f, null);
-			sink.WillChangeField(1, ref fields, out g, null);
-			sink.FieldChangeComplete(1, ref fields, null, out h, null);
-			sink.EndOfRecordset(ref moreData, out i, null);
+			EventStatusEnum[] statuses = CallStatusEvents(sink, ref fields, ref moreData);
 
-			Assert.Equal(new[] { cancel, cancel, cancel, cancel, cancel, cancel, cancel, cancel, cancel }, new[] { a, b, c, d, e1, f, g, h, i });
+			Assert.Equal(new[] { cancel, cancel, cancel, cancel, cancel, cancel, cancel, cancel, cancel }, statuses);
+		}
+
+		/// <summary>
+		/// Calls the nine events that hand back an adStatus, as the control calls them, and returns
+		/// what each handed back.
+		/// </summary>
+		static EventStatusEnum[] CallStatusEvents(AxAdodcEventMulticaster sink, ref object fields, ref bool moreData)
+		{
+			EventStatusEnum[] statuses = new EventStatusEnum[9];
+			sink.WillMove(EventReasonEnum.adRsnMove, out statuses[0], null);
+			sink.MoveComplete(EventReasonEnum.adRsnMove, null, out statuses[1], null);
+			sink.WillChangeRecord(EventReasonEnum.adRsnMove, 1, out statuses[2], null);
+			sink.RecordChangeComplete(EventReasonEnum.adRsnMove, 1, null, out statuses[3], null);
+			sink.WillChangeRecordset(EventReasonEnum.adRsnRequery, out statuses[4], null);
+			sink.RecordsetChangeComplete(EventReasonEnum.adRsnRequery, null, out statuses[5], null);
+			sink.WillChangeField(1, ref fields, out statuses[6], null);
+			sink.FieldChangeComplete(1, ref fields, null, out statuses[7], null);
+			sink.EndOfRecordset(ref moreData, out statuses[8], null);
+			return statuses;
 		}
 
 		[Fact]
 		public void EventsWithoutHandlersStillReturnWhatTheyWereGiven()
 		{
 			AxAdodcEventMulticaster sink = new AxAdodcEventMulticaster(adodc);
-			EventStatusEnum status;
 			object fields = "unchanged";
 			bool moreData = true;
 			string description = "unchanged";
 			bool cancelDisplay = true;
 
-			sink.WillMove(EventReasonEnum.adRsnMove, out status, null);
-			sink.MoveComplete(EventReasonEnum.adRsnMove, null, out status, null);
-			sink.WillChangeRecord(EventReasonEnum.adRsnMove, 1, out status, null);
-			sink.RecordChangeComplete(EventReasonEnum.adRsnMove, 1, null, out status, null);
-			sink.WillChangeRecordset(EventReasonEnum.adRsnRequery, out status, null);
-			sink.RecordsetChangeComplete(EventReasonEnum.adRsnRequery, null, out status, null);
-			sink.WillChangeField(1, ref fields, out status, null);
-			sink.FieldChangeComplete(1, ref fields, null, out status, null);
-			sink.EndOfRecordset(ref moreData, out status, null);
+			CallStatusEvents(sink, ref fields, ref moreData);
 			sink.Error(1, ref description, 1, "source", "", 0, ref cancelDisplay);
 			sink.MouseDown(1, 0, 1, 1);
 			sink.MouseMove(1, 0, 1, 1);
