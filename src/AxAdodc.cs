@@ -581,8 +581,8 @@ namespace AxMSAdodcLib
 			set
 			{
 				// The base value is stored first, so a colour set before the control exists is
-				// still kept and returned by the getter. The shown code only forwards it to the
-				// control when ocx is already attached.
+				// still kept and returned by the getter. It is only forwarded to the control when
+				// ocx is already attached.
 				base.BackColor = value;
 
 				if (this.ocx != null)
@@ -846,7 +846,7 @@ namespace AxMSAdodcLib
 		}
 
 		/// <summary>
-		/// Both are set only in CreateSink and stay null if it fails.
+		/// Both are set only in CreateSink. If the connection fails, cookie stays null.
 		/// </summary>
 		AxAdodcEventMulticaster eventMulticaster = null;
 		System.Windows.Forms.AxHost.ConnectionPointCookie cookie = null;
